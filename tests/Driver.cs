@@ -1,9 +1,22 @@
+using System;
+using System.IO;
 using System.Linq;
 
 static class Driver
 {
 	/// <summary>Runs the start's commands in turn and returns what they print.</summary>
 	public static string Play(this Scene scene, params string[] lines) => string.Concat(lines.Select(scene.Run));
+
+	/// <summary>Runs the commands and returns what the game logged meanwhile.</summary>
+	public static string Logged(this Scene scene, params string[] lines)
+	{
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		scene.Play(lines);
+		Console.SetOut(console);
+		return log.ToString();
+	}
 
 	public static readonly string[] QuickMatch =
 	{

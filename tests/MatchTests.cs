@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -59,12 +57,8 @@ public class MatchTests
 	[Fact]
 	public void AShotSendsTheNearestFielderAfterTheBall()
 	{
-		StringWriter log = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(log);
-		scene.Play("click TaptoBowl", "wait 2", "seed 6", "click controll_StraightDrive", "ball bat", "wait 0.1");
-		Console.SetOut(console);
-		Assert.Contains("AudioSource HitSound_1 plays", log.ToString());
+		string log = scene.Logged("click TaptoBowl", "wait 2", "seed 6", "click controll_StraightDrive", "ball bat", "wait 0.1");
+		Assert.Contains("AudioSource HitSound_1 plays", log);
 		Assert.Contains("camera: top", scene.Show());
 		Vector3[] before = scene.Fielders.Select(f => f.transform.position).ToArray();
 

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -23,12 +22,7 @@ public class MenuTests
 	public void QuitOpensTheRateWindow()
 	{
 		Assert.StartsWith("[RateWindow]\n[mainMenu_MainButtons]\n", scene.Play("key Escape", "show"));
-		StringWriter log = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(log);
-		scene.Play("click RateWindow_Rate_Click");
-		Console.SetOut(console);
-		Assert.Contains("Review prompt: Please rate my app!", log.ToString());
+		Assert.Contains("Review prompt: Please rate my app!", scene.Logged("click RateWindow_Rate_Click"));
 		Assert.StartsWith("[mainMenu_MainButtons]\n", scene.Play("click RateWindow_Back_Click", "show"));
 
 		scene.Play("click MainMenu_Quit_Click", "click RateWindow_Not_Click");
