@@ -18,6 +18,14 @@ static class Driver
 		return log.ToString();
 	}
 
+	/// <summary>Lets the six balls of an over pass to the keeper; the batting card then opens.</summary>
+	public static void KeeperOver(this Scene scene)
+	{
+		for (int ball = 0; ball < 6; ball++)
+			scene.Play("wait 2.5", "ball keeper");
+		scene.Play("wait 2");
+	}
+
 	public static readonly string[] QuickMatch =
 	{
 		"click MainMenu_QuickMatch_Click", "click MainMenu_TeamSelection_Next_Click",

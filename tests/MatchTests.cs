@@ -142,9 +142,7 @@ public class MatchTests
 	public void OverBreakOpensTheCardThenCountsDownToTheNextBall()
 	{
 		scene.Play("click TaptoBowl");
-		for (int ball = 0; ball < 6; ball++)
-			scene.Play("wait 2.5", "ball keeper");
-		scene.Play("wait 2");
+		scene.KeeperOver();
 		Assert.Contains("[gamePlay_Batting]\n  TotalScore: 0 / 0\n  player[0].Playername: Arjun Mehra\n  player[0].strikeRate: 0\n"
 			+ "  player[0].sixes: 0\n  player[0].runs: 0\n  player[0].fours: 0\n  player[0].Balls: 6\n", scene.Show());
 		Assert.Equal(0f, Time.timeScale);
@@ -160,9 +158,8 @@ public class MatchTests
 	public void StopCounterSkipsTheCountdown()
 	{
 		scene.Play("click TaptoBowl");
-		for (int ball = 0; ball < 6; ball++)
-			scene.Play("wait 2.5", "ball keeper");
-		scene.Play("wait 2", "click GamePlay_Pause_Batting_Back_Click", "click StopCounter", "wait 0.5");
+		scene.KeeperOver();
+		scene.Play("click GamePlay_Pause_Batting_Back_Click", "click StopCounter", "wait 0.5");
 		Assert.False(Hud.Counter.gameObject.activeSelf);
 		Assert.Equal(7, LiveMatchData.currentBalls);
 	}

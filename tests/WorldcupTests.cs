@@ -42,14 +42,14 @@ public class WorldcupTests
 		scene.Play("click MainMenu_WorldCup_Click", "click MainMenu_Worldcup_TeamSelection_Next_Click");
 		Assert.StartsWith("[mainMenu_TeamList]\n  Team_A: India\n  Team_B: Bangladesh\n", scene.Play("click WorldCup_PlayClick", "show"));
 		scene.Play("click MainMenu_TeamList_Next_Click", "click MainMenu_Target_Next_Click", "click TaptoBowl");
-		for (int ball = 1; ball <= 30; ball++)
+		for (int over = 1; over < 5; over++)
 		{
-			scene.Play("wait 2.5", "ball keeper");
-			if (ball % 6 == 0 && ball < 30)
-				scene.Play("wait 2", "click GamePlay_Pause_Batting_Back_Click", "click StopCounter");
+			scene.KeeperOver();
+			scene.Play("click GamePlay_Pause_Batting_Back_Click", "click StopCounter");
 		}
+		scene.KeeperOver();
 		Assert.StartsWith("[gamePlay_Result]\n  TeamsName: India vs Bangladesh\n  Result: India Lost By " + LiveMatchData.target_Score + " Runs\n",
-			scene.Play("wait 2", "show"));
+			scene.Show());
 
 		Assert.StartsWith("[mainMenu_WorldCup_Groupstage]\n  Header: Group Stage Matches\n  PlaybtnText: Play Next Game\n"
 			+ "  Status1: Lost\n  Status2: To Be Played\n", scene.Play("click GamePlay_GameResult_OK_Click", "show"));
