@@ -915,7 +915,7 @@ public class NGUI_Manager : MonoBehaviour {
 				worldcup.WorldcupGameOver(1);
 			}
 		}
-		else if(LiveMatchData.currentBalls==LiveMatchData.TotalBalls)
+		else if(LiveMatchData.currentBalls==LiveMatchData.TotalBalls || LiveMatchData.current_Wicket==10)
 		{
 			if(Worldcup.isWorlcup)
 			{
@@ -987,7 +987,7 @@ public class NGUI_Manager : MonoBehaviour {
 			ShowResult();
 			gamePlay_HUD.run.gameObject.SetActive(false);
 		}
-		else if(LiveMatchData.currentBalls==LiveMatchData.TotalBalls)
+		else if(LiveMatchData.currentBalls==LiveMatchData.TotalBalls || LiveMatchData.current_Wicket==10)
 		{
 			ShowResult();
 			gamePlay_HUD.run.gameObject.SetActive(false);

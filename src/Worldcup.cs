@@ -49,9 +49,10 @@ public class Worldcup : MonoBehaviour {
 		WC_Match_3 = PlayerPrefs.GetInt("WC_Match_3",-1);
 		WC_Match_4 = PlayerPrefs.GetInt("WC_Match_4",-1);
 		WC_Match_5 = PlayerPrefs.GetInt("WC_Match_5",-1);
-		// The reset runs right after loading, so every Start ends with all statics and prefs at
-		// their defaults.
-		ResetWCStats ();
+		// A tournament whose first match has a result is kept; otherwise the reset puts all statics
+		// and prefs at their defaults.
+		if(!CheckWorlcupStatus())
+			ResetWCStats ();
 	}
 
 	/// <summary>

@@ -13,6 +13,9 @@ public class throwScript : MonoBehaviour
 	
 	private Transform initTranform;
 	private NGUI_Manager nguiManager;
+	// Set by the first stump or keeper contact of a delivery and cleared when the ball is reset, so
+	// that delivery ends only once.
+	private bool isBallDone;
 
 	// Use this for initialization
 	void Start ()
@@ -28,6 +31,7 @@ public class throwScript : MonoBehaviour
 	{
 		renderer.enabled = false;
 		rigidbody.isKinematic = true;
+		isBallDone = false;
 		transform.position = new Vector3 (-9.156383f, 19.76864f, -77.19728f);
 
 	}
@@ -61,7 +65,8 @@ public class throwScript : MonoBehaviour
 	
 	void OnCollisionEnter (Collision col)
 	{
-		if (col.gameObject.tag == "Stump") {
+		if (col.gameObject.tag == "Stump" && !isBallDone) {
+			isBallDone = true;
 			col.rigidbody.isKinematic = false;
 			// Invoke throws if no Stump has subscribed to wicket.
 			wicket.Invoke ();
@@ -84,7 +89,8 @@ public class throwScript : MonoBehaviour
 	
 	void OnTriggerEnter (Collider col)
 	{
-		if (col.gameObject.name == "WCBall") {
+		if (col.gameObject.name == "WCBall" && !isBallDone) {
+			isBallDone = true;
 			// Invoke throws if dotball has no subscriber.
 			dotball.Invoke ();
 			LiveMatchData.lastballrun=0;

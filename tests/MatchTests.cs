@@ -114,6 +114,15 @@ public class MatchTests
 		Assert.Equal(bail, scene.Bail.transform.position);
 	}
 
+	// Job 7: a delivery that hits the stumps twice, then reaches the keeper, takes one wicket.
+	[Fact]
+	public void OneDeliveryTakesOneWicket()
+	{
+		scene.Play("click TaptoBowl", "wait 2.5", "ball stumps", "ball stumps", "ball keeper", "wait 0.5");
+		Assert.Equal("OUT", Hud.run.text);
+		Assert.Equal("0 / 1", Hud.score.text);
+	}
+
 	// Job 8: the keeper's trigger is a dot ball, and the fielders play their dot-ball clip.
 	[Fact]
 	public void BallToTheKeeperIsADotBall()
@@ -198,6 +207,22 @@ public class MatchTests
 
 		scene.Play("click GamePlay_GameResult_OK_Click");
 		Assert.StartsWith("[mainMenu_MainButtons]\ncamera", scene.Show());
+	}
+
+	// Job 12: the tenth wicket ends the innings short of the target as a loss.
+	[Fact]
+	public void TenthWicketLoses()
+	{
+		scene.Play("click TaptoBowl");
+		for (int wicket = 1; wicket <= 10; wicket++)
+		{
+			scene.Play("wait 2.5", "ball stumps");
+			if (wicket == 6)
+				scene.Play("wait 2", "click GamePlay_Pause_Batting_Back_Click", "click StopCounter");
+		}
+		scene.Play("wait 2");
+		Assert.StartsWith("[gamePlay_Result]\n  TeamsName: India vs Bangladesh\n  Result: India Lost By " + LiveMatchData.target_Score + " Runs\n",
+			scene.Show());
 	}
 
 	// Result rule: the target is checked before the ball count; the last ball short of it loses; else the next ball comes.

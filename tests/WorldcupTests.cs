@@ -55,7 +55,12 @@ public class WorldcupTests
 			+ "  Status1: Lost\n  Status2: To Be Played\n", scene.Play("click GamePlay_GameResult_OK_Click", "show"));
 		Assert.Equal(0, PlayerPrefs.GetInt("WC_Match_1", -1));
 		Assert.StartsWith("[mainMenu_MainButtons]\n", scene.Play("click MainMenu_Worldcup_GroupStage_Back_Click", "show"));
+		// A new start reads the saved tournament back.
+		Worldcup.WC_Match_1 = -1;
+		new GameObject("Worldcup").AddComponent<Worldcup>();
+		scene.Play("wait 0.02");
 		Assert.StartsWith("[mainMenu_WorldCup_Groupstage]\n", scene.Play("click MainMenu_WorldCup_Click", "show"));
+		Assert.Equal(0, Worldcup.WC_Match_1);
 	}
 
 	// Stage rule: what the stage shows after each result; the end's Main Menu resets the tournament.
