@@ -52,6 +52,11 @@ public class BallThrow : MonoBehaviour
 		}
 	}
 
+	void OnDestroy()
+	{
+		NGUI_Manager.endgame -= EndGame;
+	}
+
 	void EndGame()
 	{
 		// Stops a pending HUD refresh so no ball completes after the game has ended.

@@ -45,6 +45,13 @@ public class Fielder : MonoBehaviour
 		FieldAnimator.applyRootMotion = false;
 	}
 
+	void OnDestroy()
+	{
+		NGUI_Manager.resetFieler -= ResetFieldes;
+		throwScript.dotball -= DotBallEvent;
+		NGUI_Manager.ballStart -= BallStartEvent;
+	}
+
 	void BallStartEvent()
 	{
 		if(FieldAnimator !=null)

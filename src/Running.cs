@@ -33,6 +33,15 @@ public class Running : MonoBehaviour
 		NonStrikerTween = NonStriker.GetComponent<TweenPosition> ();
 	}
 
+	void OnDestroy ()
+	{
+		BallThrow.onerun -= oneRun_Fun;
+		BallThrow.twoRun -= twoRun_Fun;
+		BallThrow.threeRun -= threeRun_Fun;
+		NGUI_Manager.resetFieler -= ResetBatsman_After;
+		NGUI_Manager.endgame -= EndGame;
+	}
+
 	void EndGame ()
 	{
 		ResetBatsman();

@@ -11,6 +11,11 @@ public class Stump : MonoBehaviour
 		throwScript.wicket +=GotWicket;
 	}
 
+	void OnDestroy ()
+	{
+		throwScript.wicket -=GotWicket;
+	}
+
 	/// <summary>
 	/// Every Stump gets wicket, and only the object named "Bail" is knocked loose. All of them
 	/// return to their start after 1.5 seconds.

@@ -123,6 +123,15 @@ public class MatchTests
 		Assert.Equal("0 / 1", Hud.score.text);
 	}
 
+	// Jobs 6, 7: a scene loaded anew leaves the static hooks to its own runner and stumps.
+	[Fact]
+	public void NewSceneHooksOnlyItsOwnRunnerAndStumps()
+	{
+		new Scene();
+		Assert.Single(BallThrow.onerun.GetInvocationList());
+		Assert.Equal(4, throwScript.wicket.GetInvocationList().Length);
+	}
+
 	// Job 8: the keeper's trigger is a dot ball, and the fielders play their dot-ball clip.
 	[Fact]
 	public void BallToTheKeeperIsADotBall()

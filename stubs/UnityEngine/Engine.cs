@@ -9,9 +9,14 @@ namespace UnityEngine
 	{
 		internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-		/// <summary>Forgets every object, the player prefs, the time and the keys, as a new process would.</summary>
+		/// <summary>
+		/// Forgets every object, the player prefs, the time and the keys, as a new process would; the
+		/// objects' behaviours get OnDestroy first, as when Unity unloads a scene.
+		/// </summary>
 		public static void Reset()
 		{
+			foreach (GameObject g in GameObject.all.ToArray())
+				SendAll(g, "OnDestroy");
 			GameObject.all.Clear();
 			PlayerPrefs.values.Clear();
 			Input.keys.Clear();
