@@ -59,8 +59,10 @@ public class BallThrow : MonoBehaviour
 
 	void EndGame()
 	{
-		// Stops a pending HUD refresh so no ball completes after the game has ended.
+		// Stops a pending HUD refresh and ball completion so no ball completes after the game has
+		// ended.
 		CancelInvoke ("DealyshowHud");
+		CancelInvoke ("CompleteBall");
 	}
 
 

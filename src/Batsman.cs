@@ -80,6 +80,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "LegGlance";
 		anim.CrossFade("LegGlance");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 		
 	}
@@ -90,6 +91,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "PullShot";
 		anim.CrossFade("PullShot");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 		
 	}
@@ -97,6 +99,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "SquareCut";
 		anim.CrossFade("SquareCut");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 	
 	}
@@ -104,6 +107,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "SquareDrive";
 		anim.CrossFade("SquareDrive");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 		
 	}
@@ -111,6 +115,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "HookShot";
 		anim.CrossFade("HookShot");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 		
 	}
@@ -118,6 +123,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "CoverDrive";
 		anim.CrossFade("CoverDrive");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 		
 	}
@@ -125,6 +131,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "OnDrive";
 		anim.CrossFade("OnDrive");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 		
 	}
@@ -132,6 +139,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "StraightShot";
 		anim.CrossFade("StraightShot");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 		
 	}
@@ -139,6 +147,7 @@ public class Batsman : MonoBehaviour
 	{
 		CurrentShotType = "NormalPlayed";
 		anim.CrossFade("NormalPlayed");
+		CancelInvoke("ResetShot");
 		Invoke("ResetShot",resetDuration);
 		
 	}

@@ -241,7 +241,7 @@ public class NGUI_Manager : MonoBehaviour {
 	
 	public void MainMenu_Worldcup_GroupStage_Next_Click(){
 		mainMenu_MainButtons.Window.SetActive(true);
-		mainMenu_WorldCup_TeamSelection.Window.SetActive(false);
+		mainMenu_WorldCup_Groupstage.Window.SetActive(false);
 	}
 	
 	/*END of World cup Group Stage Control*/
@@ -1201,7 +1201,7 @@ public class NGUI_Manager : MonoBehaviour {
 	}
 	public void controll_Defence()
 	{
-		batsman.Play_CoverDrive();
+		batsman.Play_NormalPlayed();
 	}
 	public void controll_SquareDrive()
 	{

@@ -77,7 +77,7 @@ public class TeamManager : MonoBehaviour
 	private void CreateXML ()
 	{
 		StreamWriter writer;
-		FileInfo t = new FileInfo (_FileLocation + "\\" + _FileName);
+		FileInfo t = new FileInfo (Path.Combine (_FileLocation, _FileName));
 		// An existing file is deleted first, so every write replaces the whole file.
 		if (!t.Exists) {
 			writer = t.CreateText ();
@@ -95,7 +95,7 @@ public class TeamManager : MonoBehaviour
 	/// </summary>
 	private void LoadXML ()
 	{
-		StreamReader r = File.OpenText (_FileLocation + "\\" + _FileName);
+		StreamReader r = File.OpenText (Path.Combine (_FileLocation, _FileName));
 		string _info = r.ReadToEnd ();
 		r.Close ();
 		_data = _info;

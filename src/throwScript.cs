@@ -31,6 +31,8 @@ public class throwScript : MonoBehaviour
 	{
 		renderer.enabled = false;
 		rigidbody.isKinematic = true;
+		// Also ends a ball completion still pending when the game is left from pause.
+		CancelInvoke ("CompleteBall");
 		isBallDone = false;
 		transform.position = new Vector3 (-9.156383f, 19.76864f, -77.19728f);
 

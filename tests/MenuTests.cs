@@ -106,7 +106,7 @@ public class MenuTests
 	[Fact]
 	public void TeamManagerWritesItsSampleFile()
 	{
-		string path = Application.dataPath + "\\" + "Teams.xml";
+		string path = Path.Combine(Application.dataPath, "Teams.xml");
 		File.Delete(path);
 		new Scene();
 		string xml = File.ReadAllText(path);

@@ -149,8 +149,8 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		/// <summary>The player's data folder, beside the program.</summary>
-		public static string dataPath = Path.Combine(AppContext.BaseDirectory, "Data");
+		/// <summary>The player's data folder, beside the program; like Unity's, it is there.</summary>
+		public static string dataPath = Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "Data")).FullName;
 
 		/// <summary>Set by Quit; the host ends when it sees it.</summary>
 		public static bool quitRequested { get; internal set; }
