@@ -24,13 +24,11 @@ public class BallThrow : MonoBehaviour
 
 	public delegate void  THREERun();
 
-	public static TWORun threeRun;
+	public static THREERun threeRun;
 
 	public static float shotForce=0.04f;
 
 	GameObject ballcol;
-
-	int dummy_Score;
 
 	AudioManager audiomanager;
 
@@ -138,11 +136,8 @@ public class BallThrow : MonoBehaviour
 			if(Random.Range(0, 12) == 3){
 				k = 10;
 			}else{
-				k = dummy_Score; 
 				// Random.Range with ints excludes the upper bound, so this yields 1 to 4.
 				k = Random.Range(1, 5);
-				if(k == 2)
-					k = 2;
 			}
 
 		} 
