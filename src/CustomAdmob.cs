@@ -55,8 +55,7 @@ public class CustomAdmob : MonoBehaviour
 	/// </summary>
 	public bool isFulladReady()
 	{
-		bool status=AdMobAndroid.isInterstitalReady();
-		return status;
+		return AdMobAndroid.isInterstitalReady();
 	}
 	
 }

@@ -29,7 +29,7 @@ public class Fielder : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		FielderTransform = this.transform.FindChild ("TopSphere").gameObject.transform;
+		FielderTransform = this.transform.FindChild ("TopSphere");
 		initPostion = FielderTransform.localPosition;
 		initRotation = FielderTransform.localRotation;
 		distance = new float[9];

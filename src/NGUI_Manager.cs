@@ -381,7 +381,6 @@ public class NGUI_Manager : MonoBehaviour {
 		Dictionary<string,string> teamsdata=teams.GetTeamByID(mainMenu_WorldCup_TeamSelection.i_Team+1+"");
 		string curTeam=teamsdata["Name"]+"";
 		Worldcup.WC_CurrentTeamName=curTeam;
-		teamsdata=null;
 		oppTeam=new string[3];
 		// Teams 0-3 and 4-7 form two groups. The three group opponents are the other members of
 		// the player's group.
@@ -473,9 +472,7 @@ public class NGUI_Manager : MonoBehaviour {
 		_3dObject.WhiteCloth_Batsman.color=ClothTeamColor[Worldcup.WC_CurrentTeam];
 	}
 	private string GetTeamName(int id){
-		Dictionary<string,string> tempTeam=teams.GetTeamByID(id+1+"");
-		string curTeam=tempTeam["Name"]+"";
-		return curTeam;
+		return teams.GetTeamByID(id+1+"")["Name"]+"";
 	}
 	
 	/// <summary>

@@ -27,7 +27,7 @@ public class TeamManager : MonoBehaviour
 	private void LoadTeamXML ()
 	{
 		LoadXML ();
-		if (_data.ToString () != string.Empty) {
+		if (_data != string.Empty) {
 		}
 	}
 
@@ -41,35 +41,27 @@ public class TeamManager : MonoBehaviour
 
 	private string UTF8ByteArrayToString (byte[] characters)
 	{
-		UTF8Encoding encoding = new UTF8Encoding ();
-		string constructedString = encoding.GetString (characters);
-		return (constructedString);
+		return new UTF8Encoding ().GetString (characters);
 	}
 
 	private byte[] StringToUTF8ByteArray (string pXmlString)
 	{
-		UTF8Encoding encoding = new UTF8Encoding ();
-		byte[] byteArray = encoding.GetBytes (pXmlString);
-		return byteArray;
+		return new UTF8Encoding ().GetBytes (pXmlString);
 	}
 
 	private string SerializeObject (object pObject)
 	{
-		string XmlizedString = null;
 		MemoryStream memoryStream = new MemoryStream ();
 		XmlSerializer xs = new XmlSerializer (typeof(TeamData));
 		XmlTextWriter xmlTextWriter = new XmlTextWriter (memoryStream, Encoding.UTF8);
 		xs.Serialize (xmlTextWriter, pObject);
-		memoryStream = (MemoryStream)xmlTextWriter.BaseStream;
-		XmlizedString = UTF8ByteArrayToString (memoryStream.ToArray ());
-		return XmlizedString;
+		return UTF8ByteArrayToString (memoryStream.ToArray ());
 	}
 
 	private object DeserializeObject (string pXmlizedString)
 	{
 		XmlSerializer xs = new XmlSerializer (typeof(TeamData));
 		MemoryStream memoryStream = new MemoryStream (StringToUTF8ByteArray (pXmlizedString));
-		XmlTextWriter xmlTextWriter = new XmlTextWriter (memoryStream, Encoding.UTF8);
 		// Reads from the stream built from the string's UTF-8 bytes.
 		return xs.Deserialize (memoryStream);	
 	}
@@ -96,9 +88,8 @@ public class TeamManager : MonoBehaviour
 	private void LoadXML ()
 	{
 		StreamReader r = File.OpenText (Path.Combine (_FileLocation, _FileName));
-		string _info = r.ReadToEnd ();
+		_data = r.ReadToEnd ();
 		r.Close ();
-		_data = _info;
 		Debug.Log ("File Read");
 	}
 

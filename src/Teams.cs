@@ -18,11 +18,10 @@ public class Teams : MonoBehaviour
 
 	void GetTeams ()
 	{
-		TextAsset assetobj = Team_xml;
 		XmlDocument doc = new XmlDocument ();
 		// With a null resolver, the document fetches no external DTDs or entities.
 		doc.XmlResolver = null;
-		doc.LoadXml (assetobj.text);
+		doc.LoadXml (Team_xml.text);
 
 		XmlNodeList nodeList = doc.GetElementsByTagName ("Team");
 
@@ -99,7 +98,7 @@ public class Teams : MonoBehaviour
 	public Dictionary<string,string>  GetTeamByID (string id)
 	{		
 		foreach (Dictionary<string,string> _temp in Teams_List) {
-			if (_temp.ContainsKey ("ID") && _temp ["ID"].ToString () == id) {
+			if (_temp.ContainsKey ("ID") && _temp ["ID"] == id) {
 				return _temp;						
 			}
 			
