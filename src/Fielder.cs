@@ -96,18 +96,18 @@ public class Fielder : MonoBehaviour
 	/// </summary>
 	int GetNeareset()
 	{
-		int k=0;
-		float dis=distance [0];
+		int nearest=0;
+		float nearestDistance=distance [0];
 		for (int i=0; i<9; i++) 
 		{
-			if(distance[i]<dis)
+			if(distance[i]<nearestDistance)
 			{
-				k=i;
-				dis=distance[i];
+				nearest=i;
+				nearestDistance=distance[i];
 			}
 		}
 
-		return k;
+		return nearest;
 	}
 
 	public void ResetFieldes()
@@ -127,11 +127,11 @@ public class Fielder : MonoBehaviour
 		{
 			// The nearest fielder is chosen before this fielder's own distance is refreshed, so it
 			// uses last frame's values.
-			int k=GetNeareset();
+			int nearest=GetNeareset();
 			distance[id]= Vector3.Distance( new Vector3(FielderTransform.position.x,0,FielderTransform.position.z),
 			              new Vector3(Ball.transform.position.x,0, Ball.transform.position.z));
 
-			if(id==k)
+			if(id==nearest)
 			{
 				// Moves half of deltaTime's share of the gap each frame, easing in, then pins the
 				// height to zero.

@@ -1026,13 +1026,13 @@ public class NGUI_Manager : MonoBehaviour {
 		gamePlay_HUD.score.text=LiveMatchData.current_Score+" / "+LiveMatchData.current_Wicket;
 		// Overs are shown as completed overs and balls, e.g. 14 balls gives "2.2".
 		gamePlay_HUD.overs.text=(LiveMatchData.currentBalls/6)+"."+(LiveMatchData.currentBalls%6);
-		int  temp=LiveMatchData.target_Score-LiveMatchData.current_Score;
+		int  runsRequired=LiveMatchData.target_Score-LiveMatchData.current_Score;
 		// Once the target is passed, the remaining runs are shown as 0 instead of a negative
 		// number.
 		if((LiveMatchData.target_Score-LiveMatchData.current_Score)<0)
 			gamePlay_HUD.requried.text="0 Runs Require from "+(LiveMatchData.TotalBalls-LiveMatchData.currentBalls)+" Balls";
 		else
-			gamePlay_HUD.requried.text=""+temp+"  Runs Require from "+(LiveMatchData.TotalBalls-LiveMatchData.currentBalls)+" Balls";
+			gamePlay_HUD.requried.text=""+runsRequired+"  Runs Require from "+(LiveMatchData.TotalBalls-LiveMatchData.currentBalls)+" Balls";
 	}
 	
 	public void GamePlay_Pause_Click()
@@ -1134,9 +1134,9 @@ public class NGUI_Manager : MonoBehaviour {
 				// Strike rate is runs per 100 balls, cut to a whole number, e.g. 13 runs off 10
 				// balls gives 130. A batsman with no balls faced shows 0, which also avoids
 				// dividing by zero.
-				float temp=LiveMatchData.playerdata[i].runs/(LiveMatchData.playerdata[i].Balls*1f);
-				float temp2=(int)(temp*100);
-				gamePlay_Batting.player[i].strikeRate.text=""+temp2;
+				float runsPerBall=LiveMatchData.playerdata[i].runs/(LiveMatchData.playerdata[i].Balls*1f);
+				float strikeRate=(int)(runsPerBall*100);
+				gamePlay_Batting.player[i].strikeRate.text=""+strikeRate;
 			}else{
 				gamePlay_Batting.player[i].strikeRate.text="0";
 			}
@@ -1185,16 +1185,16 @@ public class NGUI_Manager : MonoBehaviour {
 		_3dObject.Batsman.transform.localPosition+=new Vector3(0.03f,0,0);
 		// The batsman moves 0.03 units per press and stays within x -0.883..-0.613 when moving
 		// right.
-		float tt=Mathf.Clamp(_3dObject.Batsman.transform.localPosition.x,-0.8829213f,-0.6129215f);
-		_3dObject.Batsman.transform.localPosition=new Vector3(tt,_3dObject.Batsman.transform.localPosition.y,_3dObject.Batsman.transform.localPosition.z);
+		float x=Mathf.Clamp(_3dObject.Batsman.transform.localPosition.x,-0.8829213f,-0.6129215f);
+		_3dObject.Batsman.transform.localPosition=new Vector3(x,_3dObject.Batsman.transform.localPosition.y,_3dObject.Batsman.transform.localPosition.z);
 	}
 	public void controll_Left()
 	{
 		_3dObject.Batsman.transform.localPosition-=new Vector3(0.03f,0,0);
 		// Moving left uses a wider upper limit (-0.523) than moving right, so the two controls
 		// reach different ends of the crease.
-		float tt=Mathf.Clamp(_3dObject.Batsman.transform.localPosition.x,-0.8829213f,-0.5229216f);
-		_3dObject.Batsman.transform.localPosition=new Vector3(tt,_3dObject.Batsman.transform.localPosition.y,_3dObject.Batsman.transform.localPosition.z);
+		float x=Mathf.Clamp(_3dObject.Batsman.transform.localPosition.x,-0.8829213f,-0.5229216f);
+		_3dObject.Batsman.transform.localPosition=new Vector3(x,_3dObject.Batsman.transform.localPosition.y,_3dObject.Batsman.transform.localPosition.z);
 	}
 	public void controll_Defence()
 	{

@@ -69,13 +69,13 @@ public class TeamManager : MonoBehaviour
 	private void CreateXML ()
 	{
 		StreamWriter writer;
-		FileInfo t = new FileInfo (Path.Combine (_FileLocation, _FileName));
+		FileInfo file = new FileInfo (Path.Combine (_FileLocation, _FileName));
 		// An existing file is deleted first, so every write replaces the whole file.
-		if (!t.Exists) {
-			writer = t.CreateText ();
+		if (!file.Exists) {
+			writer = file.CreateText ();
 		} else {
-			t.Delete ();
-			writer = t.CreateText ();
+			file.Delete ();
+			writer = file.CreateText ();
 		}
 		writer.Write (_data);
 		writer.Close ();

@@ -11,7 +11,7 @@ public class Teams : MonoBehaviour
 
 	// Use this for initialization
 	public TextAsset Team_xml;
-	Dictionary<string,string>  obj;
+	Dictionary<string,string>  teamInfo;
 	
 
 	List<Dictionary<string,string> > Teams_List = new List<Dictionary<string,string> > ();
@@ -29,58 +29,58 @@ public class Teams : MonoBehaviour
 			XmlNodeList detailsList = node.ChildNodes;
 			
 			// Each team gets a fresh dictionary, so list entries share no state.
-			obj = new Dictionary<string,string> ();
+			teamInfo = new Dictionary<string,string> ();
 			
 			foreach (XmlNode detail in detailsList) {
 				
 				if (detail.Name == "Name") {
 					// Dictionary.Add throws if a team repeats a child element. Child names not
 					// listed here are ignored.
-					obj.Add ("Name", detail.InnerText);
+					teamInfo.Add ("Name", detail.InnerText);
 				}
 				if (detail.Name == "ID") {
-					obj.Add ("ID", detail.InnerText);
+					teamInfo.Add ("ID", detail.InnerText);
 				}
 				
 				if (detail.Name == "P1") {
-					obj.Add ("P1", detail.InnerText);			
+					teamInfo.Add ("P1", detail.InnerText);			
 				}
 				if (detail.Name == "P2") {
-					obj.Add ("P2", detail.InnerText);			
+					teamInfo.Add ("P2", detail.InnerText);			
 				}
 				if (detail.Name == "P3") {
-					obj.Add ("P3", detail.InnerText);			
+					teamInfo.Add ("P3", detail.InnerText);			
 				}
 				if (detail.Name == "P4") {
-					obj.Add ("P4", detail.InnerText);			
+					teamInfo.Add ("P4", detail.InnerText);			
 				}
 				if (detail.Name == "P5") {
-					obj.Add ("P5", detail.InnerText);			
+					teamInfo.Add ("P5", detail.InnerText);			
 				}
 				if (detail.Name == "P6") {
-					obj.Add ("P6", detail.InnerText);			
+					teamInfo.Add ("P6", detail.InnerText);			
 				}
 				if (detail.Name == "P7") {
-					obj.Add ("P7", detail.InnerText);			
+					teamInfo.Add ("P7", detail.InnerText);			
 				}
 				if (detail.Name == "P8") {
-					obj.Add ("P8", detail.InnerText);			
+					teamInfo.Add ("P8", detail.InnerText);			
 				}
 				if (detail.Name == "P9") {
-					obj.Add ("P9", detail.InnerText);			
+					teamInfo.Add ("P9", detail.InnerText);			
 				}
 					if (detail.Name == "P10") {
-					obj.Add ("P10", detail.InnerText);			
+					teamInfo.Add ("P10", detail.InnerText);			
 				}
 				
 					if (detail.Name == "P11") {
-					obj.Add ("P11", detail.InnerText);			
+					teamInfo.Add ("P11", detail.InnerText);			
 				}	
 				
 				
 			}	
 			
-			Teams_List.Add (obj);
+			Teams_List.Add (teamInfo);
 			
 			
 		}
@@ -97,9 +97,9 @@ public class Teams : MonoBehaviour
 	/// </summary>
 	public Dictionary<string,string>  GetTeamByID (string id)
 	{		
-		foreach (Dictionary<string,string> _temp in Teams_List) {
-			if (_temp.ContainsKey ("ID") && _temp ["ID"] == id) {
-				return _temp;						
+		foreach (Dictionary<string,string> team in Teams_List) {
+			if (team.ContainsKey ("ID") && team ["ID"] == id) {
+				return team;						
 			}
 			
 		}

@@ -45,24 +45,24 @@ public class throwScript : MonoBehaviour
 		
 		// Ten slots, but only 0–8 are filled. ChoosedBallNumber 9 gives Vector3.zero, and anything
 		// above 9 throws.
-		Vector3[] forcessA = new Vector3[10];
+		Vector3[] forces = new Vector3[10];
 
 
 		
 
-		forcessA [0] = new Vector3 (1.2f, -4.1f, 31.04f);
-		forcessA [1] = new Vector3 (0.4f, -4.1f, 34.86f);
-		forcessA [2] = new Vector3 (0.4f, -6.8f, 40.04f);
-		forcessA [3] = new Vector3 (1.66f, -6.77f, 34.93f);
-		forcessA [4] = new Vector3 (1.2f, -4.1f, 31.04f);
-		forcessA [5] = new Vector3 (1.87f, -4.23f, 30.04f);
-		forcessA [6] = new Vector3 (1.87f, -4.23f, 38.8f);
-		forcessA [7] = new Vector3 (0.88f, -4.23f, 38.8f);
-		forcessA [8] = new Vector3 (3.26f, -5.84f, 43.5f);
+		forces [0] = new Vector3 (1.2f, -4.1f, 31.04f);
+		forces [1] = new Vector3 (0.4f, -4.1f, 34.86f);
+		forces [2] = new Vector3 (0.4f, -6.8f, 40.04f);
+		forces [3] = new Vector3 (1.66f, -6.77f, 34.93f);
+		forces [4] = new Vector3 (1.2f, -4.1f, 31.04f);
+		forces [5] = new Vector3 (1.87f, -4.23f, 30.04f);
+		forces [6] = new Vector3 (1.87f, -4.23f, 38.8f);
+		forces [7] = new Vector3 (0.88f, -4.23f, 38.8f);
+		forces [8] = new Vector3 (3.26f, -5.84f, 43.5f);
 
 		rigidbody.isKinematic = false;
 		// Applied as one impulse scaled by 3. For example, path 2 becomes (1.2, -20.4, 120.12).
-		rigidbody.AddForce (forcessA [LiveMatchData.ChoosedBallNumber] * 3f, ForceMode.Impulse);
+		rigidbody.AddForce (forces [LiveMatchData.ChoosedBallNumber] * 3f, ForceMode.Impulse);
 	}
 	
 	void OnCollisionEnter (Collision col)
