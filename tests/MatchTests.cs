@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The match jobs, played from the start's scene as a player would.</summary>
+/// <summary>The match, played from the start's scene as a player would.</summary>
 public class MatchTests
 {
 	readonly Scene scene = new Scene();
@@ -15,7 +15,7 @@ public class MatchTests
 		scene.Play(Driver.QuickMatch);
 	}
 
-	// Job 5: the tap starts the walk and the clip; its release shows the shadow and throws the ball on a line.
+	// The tap starts the walk and the clip; its release shows the shadow and throws the ball on a line.
 	[Fact]
 	public void TapBowlsTheBallAtTheClipsRelease()
 	{
@@ -32,7 +32,7 @@ public class MatchTests
 		Assert.Equal(LiveMatchData.indicatorPos[LiveMatchData.ChoosedBallNumber], scene.Manager._3dObject.BallIndicator.transform.localPosition);
 	}
 
-	// Job 6: 1 to 3 runs are run leg by leg, the HUD shows them after the last leg, and the next ball comes by itself.
+	// 1 to 3 runs are run leg by leg, the HUD shows them after the last leg, and the next ball comes by itself.
 	[Fact]
 	public void ThreeRunsAreRunLegByLegBeforeTheHudShowsThem()
 	{
@@ -53,7 +53,7 @@ public class MatchTests
 		Assert.Contains("striker: (-0.73, -0.01, -1.02)  non-striker: (-0.45, 0.00, 0.76)", scene.Show());
 	}
 
-	// Job 6: a shot plays the hit sound, turns the top camera on and only the nearest fielder chases the ball.
+	// A shot plays the hit sound, turns the top camera on and only the nearest fielder chases the ball.
 	[Fact]
 	public void AShotSendsTheNearestFielderAfterTheBall()
 	{
@@ -71,7 +71,7 @@ public class MatchTests
 		Assert.True(step.x * toBall.x + step.z * toBall.z > 0);
 	}
 
-	// Job 6: a four or a six shows 2 s after the hit, and no one runs.
+	// A four or a six shows 2 s after the hit, and no one runs.
 	[Theory]
 	[InlineData(4, 4)]
 	[InlineData(3, 6)]
@@ -87,7 +87,7 @@ public class MatchTests
 		Assert.Equal(runs + "", Hud.run.text);
 	}
 
-	// Job 6: no shot, or a shot with no branch in BallThrow, is a dot ball.
+	// No shot, or a shot with no branch in BallThrow, is a dot ball.
 	[Fact]
 	public void NoShotOrAShotWithoutABranchIsADotBall()
 	{
@@ -99,7 +99,7 @@ public class MatchTests
 		Assert.Equal(2, LiveMatchData.playerdata[0].Balls);
 	}
 
-	// Job 7: the stumps: OUT, the bail knocked off and back 1.5 s later, the next batsman on strike.
+	// The stumps: OUT, the bail knocked off and back 1.5 s later, the next batsman on strike.
 	[Fact]
 	public void BallOnTheStumpsIsAWicket()
 	{
@@ -114,7 +114,7 @@ public class MatchTests
 		Assert.Equal(bail, scene.Bail.transform.position);
 	}
 
-	// Job 7: a delivery that hits the stumps twice, then reaches the keeper, takes one wicket.
+	// A delivery that hits the stumps twice, then reaches the keeper, takes one wicket.
 	[Fact]
 	public void OneDeliveryTakesOneWicket()
 	{
@@ -123,7 +123,7 @@ public class MatchTests
 		Assert.Equal("0 / 1", Hud.score.text);
 	}
 
-	// Jobs 6, 7: a scene loaded anew leaves the static hooks to its own runner and stumps.
+	// A scene loaded anew leaves the static hooks to its own runner and stumps.
 	[Fact]
 	public void NewSceneHooksOnlyItsOwnRunnerAndStumps()
 	{
@@ -132,7 +132,7 @@ public class MatchTests
 		Assert.Equal(4, throwScript.wicket.GetInvocationList().Length);
 	}
 
-	// Job 8: the keeper's trigger is a dot ball, and the fielders play their dot-ball clip.
+	// The keeper's trigger is a dot ball, and the fielders play their dot-ball clip.
 	[Fact]
 	public void BallToTheKeeperIsADotBall()
 	{
@@ -143,7 +143,7 @@ public class MatchTests
 		Assert.Contains(" dot ball", scene.Show());
 	}
 
-	// Job 9: the batsman moves 0.03 a click and stops at the crease limits.
+	// The batsman moves 0.03 a click and stops at the crease limits.
 	[Fact]
 	public void BatsmanMovesWithinTheCrease()
 	{
@@ -155,7 +155,7 @@ public class MatchTests
 		Assert.Equal(-0.6129215f, scene.Striker.transform.localPosition.x, 4);
 	}
 
-	// Job 10: after the sixth ball the batting card opens and the game freezes; Back counts down and bowls.
+	// After the sixth ball the batting card opens and the game freezes; Back counts down and bowls.
 	[Fact]
 	public void OverBreakOpensTheCardThenCountsDownToTheNextBall()
 	{
@@ -171,7 +171,7 @@ public class MatchTests
 		Assert.Equal(7, LiveMatchData.currentBalls);
 	}
 
-	// Job 10: StopCounter skips the countdown.
+	// StopCounter skips the countdown.
 	[Fact]
 	public void StopCounterSkipsTheCountdown()
 	{
@@ -182,7 +182,7 @@ public class MatchTests
 		Assert.Equal(7, LiveMatchData.currentBalls);
 	}
 
-	// Job 11: pause freezes, the cards open and go back, Resume goes on, End Game leaves with the data cleared.
+	// Pause freezes, the cards open and go back, Resume goes on, End Game leaves with the data cleared.
 	[Fact]
 	public void PauseFreezesAndEndGameLeavesTheMatch()
 	{
@@ -204,7 +204,7 @@ public class MatchTests
 		Assert.Equal(0, LiveMatchData.target_Score);
 	}
 
-	// Job 12: reaching the target wins, with the full-screen ad and the banner hidden; OK returns to the menus.
+	// Reaching the target wins, with the full-screen ad and the banner hidden; OK returns to the menus.
 	[Fact]
 	public void ReachingTheTargetWins()
 	{
@@ -218,7 +218,7 @@ public class MatchTests
 		Assert.StartsWith("[mainMenu_MainButtons]\ncamera", scene.Show());
 	}
 
-	// Job 12: the tenth wicket ends the innings short of the target as a loss.
+	// The tenth wicket ends the innings short of the target as a loss.
 	[Fact]
 	public void TenthWicketLoses()
 	{
@@ -279,7 +279,7 @@ public class MatchTests
 		Assert.Equal("0", card[2].strikeRate.text);
 	}
 
-	// Job 18: the shadow ball keeps the ball's x and z, on the ground.
+	// The shadow ball keeps the ball's x and z, on the ground.
 	[Fact]
 	public void ShadowFollowsTheBall()
 	{

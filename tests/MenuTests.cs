@@ -3,13 +3,13 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The menu jobs, used from the start's scene as a player would.</summary>
+/// <summary>The menus, used from the start's scene as a player would.</summary>
 public class MenuTests
 {
 	readonly Scene scene = new Scene();
 	NGUI_Manager.MainMenu_TeamSelection Selection => scene.Manager.mainMenu_TeamSelection;
 
-	// Job 1: the settings window opens, and Back returns to the main buttons.
+	// The settings window opens, and Back returns to the main buttons.
 	[Fact]
 	public void SettingsOpenAndGoBack()
 	{
@@ -17,7 +17,7 @@ public class MenuTests
 		Assert.StartsWith("[mainMenu_MainButtons]\ncamera", scene.Play("click MainMenu_Setting_Back_Click", "show"));
 	}
 
-	// Job 2: Escape and Quit open the rate window; Rate asks for a review, Back closes it, Not quits.
+	// Escape and Quit open the rate window; Rate asks for a review, Back closes it, Not quits.
 	[Fact]
 	public void QuitOpensTheRateWindow()
 	{
@@ -29,7 +29,7 @@ public class MenuTests
 		Assert.True(Application.quitRequested);
 	}
 
-	// Job 3 (carousel rule): one team a click, nothing past 0 or 7, no click taken while a slide runs.
+	// One team a click, nothing past 0 or 7, no click taken while a slide runs.
 	[Fact]
 	public void CarouselMovesOneTeamAClickWithinTheEnds()
 	{
@@ -46,7 +46,7 @@ public class MenuTests
 		Assert.Equal(6, Selection.i_Team2);
 	}
 
-	// Job 3: overs go 5, 10, 5 both ways.
+	// Overs go 5, 10, 5 both ways.
 	[Fact]
 	public void OversCycleBetweenFiveAndTen()
 	{
@@ -58,7 +58,7 @@ public class MenuTests
 		Assert.Equal("10", Selection.overText.text);
 	}
 
-	// Job 3: the same team twice is refused with a message that OK closes.
+	// The same team twice is refused with a message that OK closes.
 	[Fact]
 	public void SameTeamTwiceIsRefused()
 	{
@@ -68,7 +68,7 @@ public class MenuTests
 		Assert.StartsWith("[mainMenu_TeamSelection]\n", scene.Play("click Global_confirm_OK", "show"));
 	}
 
-	// Job 3: two teams fill the team list from the team data; the target follows the overs; each Back goes one step.
+	// Two teams fill the team list from the team data; the target follows the overs; each Back goes one step.
 	[Fact]
 	public void TeamListAndTargetThenBackStepByStep()
 	{
@@ -87,7 +87,7 @@ public class MenuTests
 		Assert.StartsWith("[mainMenu_MainButtons]\n", scene.Play("click MainMenu_TeamSelection_Back_Click", "show"));
 	}
 
-	// Job 4: the match starts with the HUD, the two teams' kits and the banner.
+	// The match starts with the HUD, the two teams' kits and the banner.
 	[Fact]
 	public void MatchStartShowsTheHudKitsAndBanner()
 	{
@@ -102,7 +102,7 @@ public class MenuTests
 		Assert.True(AdMobAndroid.bannerCreated && !AdMobAndroid.bannerHidden);
 	}
 
-	// Job 16: at start TeamManager writes its sample team file to the path it builds from Application.dataPath.
+	// At start TeamManager writes its sample team file to the path it builds from Application.dataPath.
 	[Fact]
 	public void TeamManagerWritesItsSampleFile()
 	{

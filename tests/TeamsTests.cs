@@ -7,7 +7,7 @@ using Xunit;
 
 public class TeamsTests
 {
-	// Job 17: Teams, started by the engine, reads the shipped Teams.xml and finds a team by ID.
+	// Teams, started by the engine, reads the shipped Teams.xml and finds a team by ID.
 	[Fact]
 	public void FindsTeamsOfTheShippedDataById()
 	{

@@ -1,12 +1,12 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The world cup jobs, used from the start's scene as a player would.</summary>
+/// <summary>The world cup, used from the start's scene as a player would.</summary>
 public class WorldcupTests
 {
 	readonly Scene scene = new Scene();
 
-	// Job 13: the carousel picks a team; Next lists its group's matches and fixes the later opponents; Back returns.
+	// The carousel picks a team; Next lists its group's matches and fixes the later opponents; Back returns.
 	[Fact]
 	public void EntryListsTheGroupMatchesAndGoesBack()
 	{
@@ -34,7 +34,7 @@ public class WorldcupTests
 		Assert.Equal(opponents, new[] { Worldcup.opp_id1, Worldcup.opp_id2, Worldcup.opp_id3, Worldcup.opp_id4, Worldcup.opp_id5 });
 	}
 
-	// Job 14: Play gives the team list against the next opponent; the result is recorded, saved and shown on the stage,
+	// Play gives the team list against the next opponent; the result is recorded, saved and shown on the stage,
 	// which World Cup brings back after leaving.
 	[Fact]
 	public void PlayedMatchIsRecordedOnTheStage()
@@ -95,7 +95,7 @@ public class WorldcupTests
 		}
 	}
 
-	// Job 15: Quit Worldcup asks; No keeps the tournament, Yes resets it and leaves.
+	// Quit Worldcup asks; No keeps the tournament, Yes resets it and leaves.
 	[Fact]
 	public void QuitWorldcupAsksThenResetsOnYesOnly()
 	{
