@@ -1029,7 +1029,7 @@ public class NGUI_Manager : MonoBehaviour {
 		int  runsRequired=LiveMatchData.target_Score-LiveMatchData.current_Score;
 		// Once the target is passed, the remaining runs are shown as 0 instead of a negative
 		// number.
-		if((LiveMatchData.target_Score-LiveMatchData.current_Score)<0)
+		if(runsRequired<0)
 			gamePlay_HUD.requried.text="0 Runs Require from "+(LiveMatchData.TotalBalls-LiveMatchData.currentBalls)+" Balls";
 		else
 			gamePlay_HUD.requried.text=""+runsRequired+"  Runs Require from "+(LiveMatchData.TotalBalls-LiveMatchData.currentBalls)+" Balls";
