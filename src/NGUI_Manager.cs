@@ -272,45 +272,45 @@ public class NGUI_Manager : MonoBehaviour {
 		mainMenu_WorldCup_Groupstage.Window.SetActive(false);
 		// Team IDs passed to Teams are 1-based strings, so index 2 looks up "3".
 		Dictionary<string,string> teamInfo=teams.GetTeamByID(Worldcup.WC_CurrentTeam+1+"");
-		gamePlay_HUD.teamName.text=teamInfo["Name"]+"";
-		mainMenu_TeamList.Team_A.text=teamInfo["Name"]+"";
-		mainMenu_TeamList.T1_Player[0].text=teamInfo["P1"]+"";
-		mainMenu_TeamList.T1_Player[1].text=teamInfo["P2"]+"";
-		mainMenu_TeamList.T1_Player[2].text=teamInfo["P3"]+"";
-		mainMenu_TeamList.T1_Player[3].text=teamInfo["P4"]+"";
-		mainMenu_TeamList.T1_Player[4].text=teamInfo["P5"]+"";
-		mainMenu_TeamList.T1_Player[5].text=teamInfo["P6"]+"";
-		mainMenu_TeamList.T1_Player[6].text=teamInfo["P7"]+"";
-		mainMenu_TeamList.T1_Player[7].text=teamInfo["P8"]+"";
-		mainMenu_TeamList.T1_Player[8].text=teamInfo["P9"]+"";
-		mainMenu_TeamList.T1_Player[9].text=teamInfo["P10"]+"";
-		mainMenu_TeamList.T1_Player[10].text=teamInfo["P11"]+"";
-		gamePlay_Batting.player[0].Playername.text=teamInfo["P1"]+"";
-		gamePlay_Batting.player[1].Playername.text=teamInfo["P2"]+"";
-		gamePlay_Batting.player[2].Playername.text=teamInfo["P3"]+"";
-		gamePlay_Batting.player[3].Playername.text=teamInfo["P4"]+"";
-		gamePlay_Batting.player[4].Playername.text=teamInfo["P5"]+"";
-		gamePlay_Batting.player[5].Playername.text=teamInfo["P6"]+"";
-		gamePlay_Batting.player[6].Playername.text=teamInfo["P7"]+"";
-		gamePlay_Batting.player[7].Playername.text=teamInfo["P8"]+"";
-		gamePlay_Batting.player[8].Playername.text=teamInfo["P9"]+"";
-		gamePlay_Batting.player[9].Playername.text=teamInfo["P10"]+"";
-		gamePlay_Batting.player[10].Playername.text=teamInfo["P11"]+"";
+		gamePlay_HUD.teamName.text=teamInfo["Name"];
+		mainMenu_TeamList.Team_A.text=teamInfo["Name"];
+		mainMenu_TeamList.T1_Player[0].text=teamInfo["P1"];
+		mainMenu_TeamList.T1_Player[1].text=teamInfo["P2"];
+		mainMenu_TeamList.T1_Player[2].text=teamInfo["P3"];
+		mainMenu_TeamList.T1_Player[3].text=teamInfo["P4"];
+		mainMenu_TeamList.T1_Player[4].text=teamInfo["P5"];
+		mainMenu_TeamList.T1_Player[5].text=teamInfo["P6"];
+		mainMenu_TeamList.T1_Player[6].text=teamInfo["P7"];
+		mainMenu_TeamList.T1_Player[7].text=teamInfo["P8"];
+		mainMenu_TeamList.T1_Player[8].text=teamInfo["P9"];
+		mainMenu_TeamList.T1_Player[9].text=teamInfo["P10"];
+		mainMenu_TeamList.T1_Player[10].text=teamInfo["P11"];
+		gamePlay_Batting.player[0].Playername.text=teamInfo["P1"];
+		gamePlay_Batting.player[1].Playername.text=teamInfo["P2"];
+		gamePlay_Batting.player[2].Playername.text=teamInfo["P3"];
+		gamePlay_Batting.player[3].Playername.text=teamInfo["P4"];
+		gamePlay_Batting.player[4].Playername.text=teamInfo["P5"];
+		gamePlay_Batting.player[5].Playername.text=teamInfo["P6"];
+		gamePlay_Batting.player[6].Playername.text=teamInfo["P7"];
+		gamePlay_Batting.player[7].Playername.text=teamInfo["P8"];
+		gamePlay_Batting.player[8].Playername.text=teamInfo["P9"];
+		gamePlay_Batting.player[9].Playername.text=teamInfo["P10"];
+		gamePlay_Batting.player[10].Playername.text=teamInfo["P11"];
 		
 		
 		Dictionary<string,string> teamInfo2=teams.GetTeamByID(Worldcup.GetCurrentOppID()+1+"");
-		mainMenu_TeamList.Team_B.text=teamInfo2["Name"]+"";
-		mainMenu_TeamList.T2_Player[0].text=teamInfo2["P1"]+"";
-		mainMenu_TeamList.T2_Player[1].text=teamInfo2["P2"]+"";
-		mainMenu_TeamList.T2_Player[2].text=teamInfo2["P3"]+"";
-		mainMenu_TeamList.T2_Player[3].text=teamInfo2["P4"]+"";
-		mainMenu_TeamList.T2_Player[4].text=teamInfo2["P5"]+"";
-		mainMenu_TeamList.T2_Player[5].text=teamInfo2["P6"]+"";
-		mainMenu_TeamList.T2_Player[6].text=teamInfo2["P7"]+"";
-		mainMenu_TeamList.T2_Player[7].text=teamInfo2["P8"]+"";
-		mainMenu_TeamList.T2_Player[8].text=teamInfo2["P9"]+"";
-		mainMenu_TeamList.T2_Player[9].text=teamInfo2["P10"]+"";
-		mainMenu_TeamList.T2_Player[10].text=teamInfo2["P11"]+"";
+		mainMenu_TeamList.Team_B.text=teamInfo2["Name"];
+		mainMenu_TeamList.T2_Player[0].text=teamInfo2["P1"];
+		mainMenu_TeamList.T2_Player[1].text=teamInfo2["P2"];
+		mainMenu_TeamList.T2_Player[2].text=teamInfo2["P3"];
+		mainMenu_TeamList.T2_Player[3].text=teamInfo2["P4"];
+		mainMenu_TeamList.T2_Player[4].text=teamInfo2["P5"];
+		mainMenu_TeamList.T2_Player[5].text=teamInfo2["P6"];
+		mainMenu_TeamList.T2_Player[6].text=teamInfo2["P7"];
+		mainMenu_TeamList.T2_Player[7].text=teamInfo2["P8"];
+		mainMenu_TeamList.T2_Player[8].text=teamInfo2["P9"];
+		mainMenu_TeamList.T2_Player[9].text=teamInfo2["P10"];
+		mainMenu_TeamList.T2_Player[10].text=teamInfo2["P11"];
 	}
 	
 	public void MainMenu_TeamSelection_Next_Click(){
@@ -324,45 +324,45 @@ public class NGUI_Manager : MonoBehaviour {
 		mainMenu_TeamList.Window.SetActive(true);
 		mainMenu_TeamSelection.Window.SetActive(false);
 		Dictionary<string,string> teamInfo=teams.GetTeamByID(mainMenu_TeamSelection.i_Team1+1+"");
-		gamePlay_HUD.teamName.text=teamInfo["Name"]+"";
-		mainMenu_TeamList.Team_A.text=teamInfo["Name"]+"";
-		mainMenu_TeamList.T1_Player[0].text=teamInfo["P1"]+"";
-		mainMenu_TeamList.T1_Player[1].text=teamInfo["P2"]+"";
-		mainMenu_TeamList.T1_Player[2].text=teamInfo["P3"]+"";
-		mainMenu_TeamList.T1_Player[3].text=teamInfo["P4"]+"";
-		mainMenu_TeamList.T1_Player[4].text=teamInfo["P5"]+"";
-		mainMenu_TeamList.T1_Player[5].text=teamInfo["P6"]+"";
-		mainMenu_TeamList.T1_Player[6].text=teamInfo["P7"]+"";
-		mainMenu_TeamList.T1_Player[7].text=teamInfo["P8"]+"";
-		mainMenu_TeamList.T1_Player[8].text=teamInfo["P9"]+"";
-		mainMenu_TeamList.T1_Player[9].text=teamInfo["P10"]+"";
-		mainMenu_TeamList.T1_Player[10].text=teamInfo["P11"]+"";
-		gamePlay_Batting.player[0].Playername.text=teamInfo["P1"]+"";
-		gamePlay_Batting.player[1].Playername.text=teamInfo["P2"]+"";
-		gamePlay_Batting.player[2].Playername.text=teamInfo["P3"]+"";
-		gamePlay_Batting.player[3].Playername.text=teamInfo["P4"]+"";
-		gamePlay_Batting.player[4].Playername.text=teamInfo["P5"]+"";
-		gamePlay_Batting.player[5].Playername.text=teamInfo["P6"]+"";
-		gamePlay_Batting.player[6].Playername.text=teamInfo["P7"]+"";
-		gamePlay_Batting.player[7].Playername.text=teamInfo["P8"]+"";
-		gamePlay_Batting.player[8].Playername.text=teamInfo["P9"]+"";
-		gamePlay_Batting.player[9].Playername.text=teamInfo["P10"]+"";
-		gamePlay_Batting.player[10].Playername.text=teamInfo["P11"]+"";
+		gamePlay_HUD.teamName.text=teamInfo["Name"];
+		mainMenu_TeamList.Team_A.text=teamInfo["Name"];
+		mainMenu_TeamList.T1_Player[0].text=teamInfo["P1"];
+		mainMenu_TeamList.T1_Player[1].text=teamInfo["P2"];
+		mainMenu_TeamList.T1_Player[2].text=teamInfo["P3"];
+		mainMenu_TeamList.T1_Player[3].text=teamInfo["P4"];
+		mainMenu_TeamList.T1_Player[4].text=teamInfo["P5"];
+		mainMenu_TeamList.T1_Player[5].text=teamInfo["P6"];
+		mainMenu_TeamList.T1_Player[6].text=teamInfo["P7"];
+		mainMenu_TeamList.T1_Player[7].text=teamInfo["P8"];
+		mainMenu_TeamList.T1_Player[8].text=teamInfo["P9"];
+		mainMenu_TeamList.T1_Player[9].text=teamInfo["P10"];
+		mainMenu_TeamList.T1_Player[10].text=teamInfo["P11"];
+		gamePlay_Batting.player[0].Playername.text=teamInfo["P1"];
+		gamePlay_Batting.player[1].Playername.text=teamInfo["P2"];
+		gamePlay_Batting.player[2].Playername.text=teamInfo["P3"];
+		gamePlay_Batting.player[3].Playername.text=teamInfo["P4"];
+		gamePlay_Batting.player[4].Playername.text=teamInfo["P5"];
+		gamePlay_Batting.player[5].Playername.text=teamInfo["P6"];
+		gamePlay_Batting.player[6].Playername.text=teamInfo["P7"];
+		gamePlay_Batting.player[7].Playername.text=teamInfo["P8"];
+		gamePlay_Batting.player[8].Playername.text=teamInfo["P9"];
+		gamePlay_Batting.player[9].Playername.text=teamInfo["P10"];
+		gamePlay_Batting.player[10].Playername.text=teamInfo["P11"];
 		
 		
 		Dictionary<string,string> teamInfo2=teams.GetTeamByID(mainMenu_TeamSelection.i_Team2+1+"");
-		mainMenu_TeamList.Team_B.text=teamInfo2["Name"]+"";
-		mainMenu_TeamList.T2_Player[0].text=teamInfo2["P1"]+"";
-		mainMenu_TeamList.T2_Player[1].text=teamInfo2["P2"]+"";
-		mainMenu_TeamList.T2_Player[2].text=teamInfo2["P3"]+"";
-		mainMenu_TeamList.T2_Player[3].text=teamInfo2["P4"]+"";
-		mainMenu_TeamList.T2_Player[4].text=teamInfo2["P5"]+"";
-		mainMenu_TeamList.T2_Player[5].text=teamInfo2["P6"]+"";
-		mainMenu_TeamList.T2_Player[6].text=teamInfo2["P7"]+"";
-		mainMenu_TeamList.T2_Player[7].text=teamInfo2["P8"]+"";
-		mainMenu_TeamList.T2_Player[8].text=teamInfo2["P9"]+"";
-		mainMenu_TeamList.T2_Player[9].text=teamInfo2["P10"]+"";
-		mainMenu_TeamList.T2_Player[10].text=teamInfo2["P11"]+"";
+		mainMenu_TeamList.Team_B.text=teamInfo2["Name"];
+		mainMenu_TeamList.T2_Player[0].text=teamInfo2["P1"];
+		mainMenu_TeamList.T2_Player[1].text=teamInfo2["P2"];
+		mainMenu_TeamList.T2_Player[2].text=teamInfo2["P3"];
+		mainMenu_TeamList.T2_Player[3].text=teamInfo2["P4"];
+		mainMenu_TeamList.T2_Player[4].text=teamInfo2["P5"];
+		mainMenu_TeamList.T2_Player[5].text=teamInfo2["P6"];
+		mainMenu_TeamList.T2_Player[6].text=teamInfo2["P7"];
+		mainMenu_TeamList.T2_Player[7].text=teamInfo2["P8"];
+		mainMenu_TeamList.T2_Player[8].text=teamInfo2["P9"];
+		mainMenu_TeamList.T2_Player[9].text=teamInfo2["P10"];
+		mainMenu_TeamList.T2_Player[10].text=teamInfo2["P11"];
 	}
 	
 	
@@ -379,7 +379,7 @@ public class NGUI_Manager : MonoBehaviour {
 		// colour.
 		Worldcup.WC_CurrentTeam=mainMenu_WorldCup_TeamSelection.i_Team;
 		Dictionary<string,string> teamsdata=teams.GetTeamByID(mainMenu_WorldCup_TeamSelection.i_Team+1+"");
-		string curTeam=teamsdata["Name"]+"";
+		string curTeam=teamsdata["Name"];
 		Worldcup.WC_CurrentTeamName=curTeam;
 		oppTeam=new string[3];
 		// Teams 0-3 and 4-7 form two groups. The three group opponents are the other members of
@@ -391,7 +391,7 @@ public class NGUI_Manager : MonoBehaviour {
 			for(int i=0;i<4;i++){
 				if(i!=mainMenu_WorldCup_TeamSelection.i_Team){
 					teamsdata=teams.GetTeamByID(i+1+"");
-					oppTeam[p]=teamsdata["Name"]+"";
+					oppTeam[p]=teamsdata["Name"];
 					// Has to run after oppTeam[p] is filled, because setWorldopp copies the name
 					// out of oppTeam.
 					setWorldopp(p,i);
@@ -400,28 +400,28 @@ public class NGUI_Manager : MonoBehaviour {
 			}
 			// The semi-final and final opponents (opp 4 and 5) always come from the other group:
 			// teams 5 and 6 for group 0-3, and teams 2 and 3 for group 4-7.
-			teamsdata=teams.GetTeamByID(6+"");
+			teamsdata=teams.GetTeamByID("6");
 			Worldcup.opp_id4=5;
-			Worldcup.opp_Team4=teamsdata["Name"]+"";
-			teamsdata=teams.GetTeamByID(7+"");
+			Worldcup.opp_Team4=teamsdata["Name"];
+			teamsdata=teams.GetTeamByID("7");
 			Worldcup.opp_id5=6;
-			Worldcup.opp_Team5=teamsdata["Name"]+"";
+			Worldcup.opp_Team5=teamsdata["Name"];
 		}else{
 			int j=0;
 			for(int i=4;i<8;i++){
 				if(i!=mainMenu_WorldCup_TeamSelection.i_Team){
 					teamsdata=teams.GetTeamByID(i+1+"");
-					oppTeam[j]=teamsdata["Name"]+"";
+					oppTeam[j]=teamsdata["Name"];
 					setWorldopp(j,i);
 					j++;
 				}
 			}
-			teamsdata=teams.GetTeamByID(3+"");
+			teamsdata=teams.GetTeamByID("3");
 			Worldcup.opp_id4=2;
-			Worldcup.opp_Team4=teamsdata["Name"]+"";
-			teamsdata=teams.GetTeamByID(4+"");
+			Worldcup.opp_Team4=teamsdata["Name"];
+			teamsdata=teams.GetTeamByID("4");
 			Worldcup.opp_id5=3;
-			Worldcup.opp_Team5=teamsdata["Name"]+"";
+			Worldcup.opp_Team5=teamsdata["Name"];
 		}
 		mainMenu_WorldCup_Groupstage.Match1.text=curTeam+" Vs "+oppTeam[0];
 		mainMenu_WorldCup_Groupstage.Match2.text=curTeam+" Vs "+oppTeam[1];
@@ -472,7 +472,7 @@ public class NGUI_Manager : MonoBehaviour {
 		_3dObject.WhiteCloth_Batsman.color=ClothTeamColor[Worldcup.WC_CurrentTeam];
 	}
 	private string GetTeamName(int id){
-		return teams.GetTeamByID(id+1+"")["Name"]+"";
+		return teams.GetTeamByID(id+1+"")["Name"];
 	}
 	
 	/// <summary>
