@@ -127,23 +127,23 @@ public class BallThrow : MonoBehaviour
 				return ;
 		}
 
-		int k;
+		int shotPower;
 
-		// k is both the run value and the force multiplier: 1 to 4 normally, 10 for a six with a
-		// one-in-twelve chance, and -2 when no shot is being played.
+		// shotPower is both the run value and the force multiplier: 1 to 4 normally, 10 for a six
+		// with a one-in-twelve chance, and -2 when no shot is being played.
 		if (Batsman.CurrentShotType != string.Empty) 
 		{
 			if(Random.Range(0, 12) == 3){
-				k = 10;
+				shotPower = 10;
 			}else{
 				// Random.Range with ints excludes the upper bound, so this yields 1 to 4.
-				k = Random.Range(1, 5);
+				shotPower = Random.Range(1, 5);
 			}
 
 		} 
 		else 
 		{	
-			k = -2;
+			shotPower = -2;
 		}
 
 		if (col.gameObject.name == "CricketBall") 
@@ -161,57 +161,57 @@ public class BallThrow : MonoBehaviour
 			{
 				hit = true;
 				Debug.Log(" Shot SuccessStraight Shot");
-				// Impulse is direction times 15 times k times shotForce; with k = 4 and shotForce
-				// 0.04 that is 2.4 times the direction, so (0, 0, -60).
-				col.gameObject.rigidbody.AddForce(new Vector3(0,0,-25)*15*k*shotForce, ForceMode.Impulse);
+				// Impulse is direction times 15 times shotPower times shotForce; with shotPower = 4
+				// and shotForce 0.04 that is 2.4 times the direction, so (0, 0, -60).
+				col.gameObject.rigidbody.AddForce(new Vector3(0,0,-25)*15*shotPower*shotForce, ForceMode.Impulse);
 				ShowTopCam ();
 				LiveMatchData.lastballrun = Random.Range(1, 5);
-				// Only k is kept; the random value on the line above is always overwritten.
-				LiveMatchData.lastballrun = k;
+				// Only shotPower is kept; the random value on the line above is always overwritten.
+				LiveMatchData.lastballrun = shotPower;
 				
 			}else if (Batsman.CurrentShotType == "CoverDrive") 
 			{
 				hit = true;
-				col.gameObject.rigidbody.AddForce(new Vector3(-25,0,-25)*15*k*shotForce, ForceMode.Impulse);
+				col.gameObject.rigidbody.AddForce(new Vector3(-25,0,-25)*15*shotPower*shotForce, ForceMode.Impulse);
 				ShowTopCam ();
 				LiveMatchData.lastballrun = Random.Range(1, 5);
-				LiveMatchData.lastballrun = k;
+				LiveMatchData.lastballrun = shotPower;
 				
 			}else if (Batsman.CurrentShotType == "SquareDrive") 
 			{
 				hit = true;
 
 				Debug.Log(" Shot SquareDrive");
-				col.gameObject.rigidbody.AddForce(new Vector3(-25,0,-10)*15*k*shotForce, ForceMode.Impulse);
+				col.gameObject.rigidbody.AddForce(new Vector3(-25,0,-10)*15*shotPower*shotForce, ForceMode.Impulse);
 				ShowTopCam ();
 				LiveMatchData.lastballrun = Random.Range(1, 5);
-				LiveMatchData.lastballrun = k;
+				LiveMatchData.lastballrun = shotPower;
 				
 			}else if (Batsman.CurrentShotType == "SquareCut") 
 			{
 				hit = true;
 				Debug.Log(" Shot SqureCut");
-				col.gameObject.rigidbody.AddForce(new Vector3(-25,0,0)*15*k*shotForce, ForceMode.Impulse);		
+				col.gameObject.rigidbody.AddForce(new Vector3(-25,0,0)*15*shotPower*shotForce, ForceMode.Impulse);		
 				ShowTopCam ();	
 				LiveMatchData.lastballrun = Random.Range(1, 5);
-				LiveMatchData.lastballrun = k;
+				LiveMatchData.lastballrun = shotPower;
 				
 			}else if (Batsman.CurrentShotType == "OnDrive") 
 			{
 				hit = true;
-				col.gameObject.rigidbody.AddForce(new Vector3(25,0,-25)*15*k*shotForce, ForceMode.Impulse);
+				col.gameObject.rigidbody.AddForce(new Vector3(25,0,-25)*15*shotPower*shotForce, ForceMode.Impulse);
 				ShowTopCam ();
 				LiveMatchData.lastballrun = Random.Range(1, 5);
-				LiveMatchData.lastballrun = k;
+				LiveMatchData.lastballrun = shotPower;
 				
 			}else if (Batsman.CurrentShotType == "HookShot") 
 			{
 				hit = true;
 				Debug.Log(" Shot Hookshot");
-				col.gameObject.rigidbody.AddForce(new Vector3(25,0,0)*15*k*shotForce, ForceMode.Impulse);
+				col.gameObject.rigidbody.AddForce(new Vector3(25,0,0)*15*shotPower*shotForce, ForceMode.Impulse);
 				ShowTopCam ();
 				LiveMatchData.lastballrun = Random.Range(1, 5);
-				LiveMatchData.lastballrun = k;
+				LiveMatchData.lastballrun = shotPower;
 			} 
 			else {
 				Debug.Log("Called Times");
@@ -240,12 +240,12 @@ public class BallThrow : MonoBehaviour
 				} 
 				else if (LiveMatchData.lastballrun == 4) 
 				{
-					// A six also lands here only if lastballrun was 4, which never happens with k
-					// = 10, so sixes are handled by the block below.
+					// A six also lands here only if lastballrun was 4, which never happens with
+					// shotPower = 10, so sixes are handled by the block below.
 					Invoke ("DealyshowHud", 2f);
 				} 
 				// Adds an upward kick and records six runs.
-				if(k == 10)
+				if(shotPower == 10)
 				{
 					col.gameObject.rigidbody.AddForce(new Vector3(0, 10, 0)*2, ForceMode.Impulse);
 					LiveMatchData.lastballrun = 6;
