@@ -385,17 +385,17 @@ public class NGUI_Manager : MonoBehaviour {
 		// Teams 0-3 and 4-7 form two groups. The three group opponents are the other members of
 		// the player's group.
 		if(mainMenu_WorldCup_TeamSelection.i_Team<4){
-			int p=0;
-			// p counts only the opponents added, so oppTeam ends up with exactly three entries
-			// whatever slot the player's team takes.
+			int slot=0;
+			// slot counts only the opponents added, so oppTeam ends up with exactly three entries
+			// wherever the player's team sits in its group.
 			for(int i=0;i<4;i++){
 				if(i!=mainMenu_WorldCup_TeamSelection.i_Team){
 					teamsdata=teams.GetTeamByID(i+1+"");
-					oppTeam[p]=teamsdata["Name"];
-					// Has to run after oppTeam[p] is filled, because setWorldopp copies the name
+					oppTeam[slot]=teamsdata["Name"];
+					// Has to run after oppTeam[slot] is filled, because setWorldopp copies the name
 					// out of oppTeam.
-					setWorldopp(p,i);
-					p++;
+					setWorldopp(slot,i);
+					slot++;
 				}
 			}
 			// The semi-final and final opponents (opp 4 and 5) always come from the other group:
@@ -407,13 +407,13 @@ public class NGUI_Manager : MonoBehaviour {
 			Worldcup.opp_id5=6;
 			Worldcup.opp_Team5=teamsdata["Name"];
 		}else{
-			int j=0;
+			int slot=0;
 			for(int i=4;i<8;i++){
 				if(i!=mainMenu_WorldCup_TeamSelection.i_Team){
 					teamsdata=teams.GetTeamByID(i+1+"");
-					oppTeam[j]=teamsdata["Name"];
-					setWorldopp(j,i);
-					j++;
+					oppTeam[slot]=teamsdata["Name"];
+					setWorldopp(slot,i);
+					slot++;
 				}
 			}
 			teamsdata=teams.GetTeamByID("3");
