@@ -98,7 +98,7 @@ public class Fielder : MonoBehaviour
 	{
 		int nearest=0;
 		float nearestDistance=distance [0];
-		for (int i=0; i<9; i++) 
+		for (int i=0; i<distance.Length; i++) 
 		{
 			if(distance[i]<nearestDistance)
 			{
