@@ -35,7 +35,7 @@ public class Stump : MonoBehaviour
 		rigidbody.isKinematic = true;
 		transform.localPosition = initPos;
 		// Sets world rotation to identity, not the rotation held at Start.
-		transform.rotation = new Quaternion (0f, 0f, 0f, 1f);
+		transform.rotation = Quaternion.identity;
 		if (gameObject.name == "Bail") {
 			rigidbody.isKinematic = true;
 		}

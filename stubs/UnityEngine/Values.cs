@@ -54,6 +54,8 @@ namespace UnityEngine
 			this.z = z;
 			this.w = w;
 		}
+
+		public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
 	}
 
 	public struct Color
